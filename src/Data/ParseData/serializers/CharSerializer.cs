@@ -1,0 +1,17 @@
+/*
+ * Reads a character as exactly two bytes decoded as UTF-8 and returned as a string; writing is
+ * inherited and does nothing.
+ */
+using GameAssist.Data.ParseData.serializing;
+
+namespace GameAssist.Data.ParseData.serializers
+{
+    public class CharSerializer : Serializer
+    {
+        public override object readObject(GameByteArray arg1, string arg2, serializers.FieldProperty arg3)
+        {
+            string result = arg1.ReadUTFBytes(2);
+            return result;
+        }
+    }
+}
