@@ -289,7 +289,7 @@ namespace GameAssist.Data.ParseData
                     ));
             }
 
-            TargetArray = TakeBytes(Position + start, length);
+            Array.Copy(TakeBytes(Position + start, length), TargetArray, length);
 
             Position += endpos;
 
@@ -347,7 +347,7 @@ namespace GameAssist.Data.ParseData
 
         public void WriteByte(int value)
         {
-            string hex = HexMath.Int2Hex(value);
+            string hex = HexMath.Int2Hex(value).Substring(6);
             byte[] byts = HexMath.hex2Bytes(hex);
             WriteBufferChangePos(byts);
         }

@@ -1,7 +1,9 @@
 /*
- * Reads a string as an int byte length followed by that many bytes, decoded by ReadUTFBytes.
+ * Reads and writes a string as an int byte length followed by that many UTF-8 bytes, decoded by
+ * ReadUTFBytes.
  */
 using System;
+using System.Text;
 using GameAssist.Data.ParseData.serializing;
 
 namespace GameAssist.Data.ParseData.serializers
@@ -25,6 +27,13 @@ namespace GameAssist.Data.ParseData.serializers
             }
             string value = bytes.ReadUTFBytes(length);
             return value;
+        }
+
+        public override void writeObject(GameByteArray bytes, object value, int classId)
+        {
+            string text = (string)value;
+            ByteArrayUtil.writeInt(bytes, Encoding.UTF8.GetByteCount(text));
+            bytes.WriteString(text);
         }
     }
 }

@@ -1,0 +1,22 @@
+/*
+ * The program's start: opens the main window.
+ */
+using System;
+using System.Windows.Forms;
+
+namespace GameAssist
+{
+    static class Program
+    {
+        /// <summary>
+        /// 应用程序的主入口点
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new MainForm());
+        }
+    }
+}
