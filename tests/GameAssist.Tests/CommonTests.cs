@@ -8,6 +8,7 @@ namespace GameAssist.Tests
 {
     public class CommonTests
     {
+#pragma warning disable 0414, 0649
         private class Source
         {
             public int Count = 4;
@@ -26,6 +27,7 @@ namespace GameAssist.Tests
                 get { return secret; }
             }
         }
+#pragma warning restore 0414, 0649
 
         [Fact]
         public void SameFields_AreCopiedPublicAndPrivate()

@@ -54,11 +54,16 @@ namespace GameAssist.Tests
             {
                 Manager.writeClassAndObject(b, 300);
                 Manager.writeClassAndObject(b, "文字");
+                Manager.writeClassAndObject(b, (byte)7);
                 Manager.writeClassAndObject(b, null);
+                b.WriteShort((short)Id("java.util.Date"));
+                b.WriteLong(86400000L);
             });
             Assert.Equal(300, Manager.readClassAndObject(bytes));
             Assert.Equal("文字", Manager.readClassAndObject(bytes));
+            Assert.Equal((sbyte)7, Manager.readClassAndObject(bytes));
             Assert.Null(Manager.readClassAndObject(bytes));
+            Assert.Equal(new DateTime(1970, 1, 2, 0, 0, 0, DateTimeKind.Utc), Manager.readClassAndObject(bytes));
             Assert.Equal(0, bytes.bytesAvailable);
         }
 
