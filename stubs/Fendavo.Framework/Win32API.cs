@@ -108,7 +108,9 @@ namespace Fendavo.Framework
         /// </summary>
         public static bool BitBlt(IntPtr hdcDest, int nXDest, int nYDest, int nWidth, int nHeight, IntPtr hdcSrc, int nXSrc, int nYSrc, uint dwRop)
         {
-            return CopyWindow(Context(hdcSrc).Window, nXSrc, nYSrc, nWidth, nHeight, Context(hdcDest).Bitmap, nXDest, nYDest);
+            RECT rect = new RECT();
+            return GetWindowRect(Context(hdcSrc).Window, ref rect)
+                && CopyScreen(new Rectangle(rect.left + nXSrc, rect.top + nYSrc, nWidth, nHeight), Context(hdcDest).Bitmap, nXDest, nYDest);
         }
 
         /// <summary>
@@ -118,7 +120,7 @@ namespace Fendavo.Framework
         {
             RECT rect = new RECT();
             return GetWindowRect(hwnd, ref rect)
-                && CopyWindow(hwnd, 0, 0, rect.right - rect.left, rect.bottom - rect.top, Context(hdcBlt).Bitmap, 0, 0);
+                && CopyScreen(Rectangle.FromLTRB(rect.left, rect.top, rect.right, rect.bottom), Context(hdcBlt).Bitmap, 0, 0);
         }
 
         public static bool DeleteObject(IntPtr hObject)
@@ -153,20 +155,15 @@ namespace Fendavo.Framework
         }
 
         /// <summary>
-        /// Reads the window's pixels from the screen and draws them into the bitmap handle.
+        /// Reads an area's pixels from the screen and draws them into the bitmap handle.
         /// </summary>
-        private static bool CopyWindow(IntPtr hWnd, int x, int y, int width, int height, IntPtr hBitmap, int xDest, int yDest)
+        private static bool CopyScreen(Rectangle area, IntPtr hBitmap, int xDest, int yDest)
         {
-            RECT rect = new RECT();
-            if (!GetWindowRect(hWnd, ref rect))
-            {
-                return false;
-            }
-            using (Bitmap shot = new Bitmap(width, height))
+            using (Bitmap shot = new Bitmap(area.Width, area.Height))
             {
                 using (Graphics graphics = Graphics.FromImage(shot))
                 {
-                    graphics.CopyFromScreen(rect.left + x, rect.top + y, 0, 0, shot.Size);
+                    graphics.CopyFromScreen(area.Location, Point.Empty, area.Size);
                 }
                 IntPtr source = shot.GetHbitmap();
                 IntPtr target;
