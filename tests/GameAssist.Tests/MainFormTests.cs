@@ -5,7 +5,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using GameAssist.Common;
-using GameAssist.Data.ParseData.datastruct;
 using GameAssist.Data.ParseData.VO.Boss;
 using GameAssist.GameData;
 using Xunit;
@@ -53,16 +52,11 @@ namespace GameAssist.Tests
             using (MainForm form = TestHost.NewMainForm())
             {
                 BossView boss = new BossView();
-                boss.lastRefreshTime = FromNum(form.ServerTime + 60000);
+                boss.lastRefreshTime = TestHost.MyLongOf(form.ServerTime + 60000);
                 Assert.InRange(boss.LeftTime.TotalSeconds, 50, 60);
-                boss.lastRefreshTime = FromNum(form.ServerTime - 60000);
+                boss.lastRefreshTime = TestHost.MyLongOf(form.ServerTime - 60000);
                 Assert.InRange(boss.LeftTime.TotalSeconds, -61, -59);
             }
-        }
-
-        private static MyLong FromNum(long value)
-        {
-            return new MyLong((uint)value, (uint)(value >> 32));
         }
     }
 }

@@ -6,6 +6,7 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
+using GameAssist.Data.ParseData.datastruct;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -26,6 +27,14 @@ namespace GameAssist.Tests
                 File.Copy(shipped, beside, true);
             }
             return new MainForm();
+        }
+
+        /// <summary>
+        /// A long as the MyLong halves the wire carries.
+        /// </summary>
+        internal static MyLong MyLongOf(long value)
+        {
+            return new MyLong((uint)value, (uint)(value >> 32));
         }
     }
 }

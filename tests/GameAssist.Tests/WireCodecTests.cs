@@ -147,7 +147,7 @@ namespace GameAssist.Tests
             }
             foreach (long value in new[] { -1L, -300L, 1L << 40, long.MinValue })
             {
-                MyLong myLong = new MyLong((uint)value, (uint)(value >> 32));
+                MyLong myLong = TestHost.MyLongOf(value);
                 Assert.Equal(value, ByteArrayUtil.readLong(Written(b => ByteArrayUtil.writeLong(b, myLong))).toNum());
             }
             Assert.Equal(10, Written(b => ByteArrayUtil.writeLong(b, new MyLong(0, 0x80000000))).DataCount);
