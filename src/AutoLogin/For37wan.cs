@@ -34,13 +34,17 @@ namespace GameAssist.AutoLogin
             HtmlElement epass = domDoc.GetElementById(pswControl);
             HtmlElement esubmit = domDoc.GetElementById(submitControl);
             HtmlElement eServer = domDoc.GetElementById(serverControl);
+            if (ename == null || epass == null || esubmit == null || eServer == null)
+            {
+                return false;
+            }
 
             LogManager.Instance.WriteTaskLog("辅助开始", string.Format("账号:【{0}】服务器:【{1}】", MainForm.Instance.MyConfig.Account, MainForm.Instance.MyConfig.Server));
             ename.SetAttribute("value", MainForm.Instance.MyConfig.Account);
             epass.SetAttribute("value", Common.EncryptString.DESDecrypt(MainForm.Instance.MyConfig.Password));
             esubmit.InvokeMember("click");
             Thread.Sleep(1000);
-            while (eServer.GetAttribute("value") != MainForm.Instance.MyConfig.Server)
+            if (eServer.GetAttribute("value") != MainForm.Instance.MyConfig.Server)
             {
                 eServer.SetAttribute("value", MainForm.Instance.MyConfig.Server);
             }

@@ -44,7 +44,7 @@ namespace GameAssist.AutoLogin
                 HtmlElement ename = ownerDoc.GetElementById(userControl);
                 HtmlElement epass = ownerDoc.GetElementById(pswControl);
                 HtmlElement esubmit = ownerDoc.GetElementById(submitControl);
-                if (ename != null)
+                if (ename != null && epass != null && esubmit != null)
                 {
                     ename.SetAttribute("value", MainForm.Instance.MyConfig.Account);
                     epass.SetAttribute("value", Common.EncryptString.DESDecrypt(MainForm.Instance.MyConfig.Password));
@@ -54,10 +54,10 @@ namespace GameAssist.AutoLogin
 
                 HtmlElement eServer = ownerDoc.GetElementById("search_server_num");
                 HtmlElement eBtuStart = ownerDoc.GetElementById("server_search");
-                if (eServer != null)
+                if (eServer != null && eBtuStart != null)
                 {
                     LogManager.Instance.WriteTaskLog("辅助开始", string.Format("账号:【{0}】服务器:【{1}】", MainForm.Instance.MyConfig.Account, MainForm.Instance.MyConfig.Server));
-                    while (eServer.GetAttribute("value") != MainForm.Instance.MyConfig.Server)
+                    if (eServer.GetAttribute("value") != MainForm.Instance.MyConfig.Server)
                     {
                         eServer.SetAttribute("value", MainForm.Instance.MyConfig.Server);
                     }
@@ -71,6 +71,10 @@ namespace GameAssist.AutoLogin
 
             HtmlElement eServer2 = ownerDoc.GetElementById("search_server_num");
             HtmlElement eBtuStart2 = ownerDoc.GetElementById("server_search");
+            if (eServer2 == null || eBtuStart2 == null)
+            {
+                return false;
+            }
             eServer2.SetAttribute("value", MainForm.Instance.MyConfig.Server);
             eBtuStart2.InvokeMember("click");
             return true;

@@ -24,12 +24,12 @@ namespace GameAssist.AutoLogin
         /// <returns></returns>
         public bool Login()
         {
-            HTMLDocumentClass ownerDoc = MainForm.Instance.webBrowser.Document.DomDocument as HTMLDocumentClass;
+            HTMLDocument ownerDoc = MainForm.Instance.webBrowser.Document.DomDocument as HTMLDocument;
             object indexi = 0;
             if (ownerDoc.frames.length > 0)
             {
                 IHTMLWindow2 contentWindow = ownerDoc.frames.item(ref indexi) as IHTMLWindow2;
-                HTMLDocumentClass frameDocument = CrossFrameIE.GetDocumentFromWindow(contentWindow).activeElement.document as HTMLDocumentClass;
+                HTMLDocument frameDocument = CrossFrameIE.GetDocumentFromWindow(contentWindow).activeElement.document as HTMLDocument;
                 IHTMLElement ename = frameDocument.getElementById("txtUser");
                 if (ename != null)
                 {

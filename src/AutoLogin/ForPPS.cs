@@ -41,13 +41,20 @@ namespace GameAssist.AutoLogin
             HtmlElement ename = domDoc.GetElementById(userControl);
             HtmlElement epass = domDoc.GetElementById(pswControl);
             HtmlElement esubmit = domDoc.GetElementById(submitControl);
+            if (ename == null || epass == null || esubmit == null)
+            {
+                return;
+            }
             ename.SetAttribute("value", MainForm.Instance.MyConfig.Account);
             epass.SetAttribute("value", Common.EncryptString.DESDecrypt( MainForm.Instance.MyConfig.Password));
             esubmit.InvokeMember("click");
 
 
             HtmlElement eServer = domDoc.GetElementById(serverControl);
-
+            if (eServer == null)
+            {
+                return;
+            }
             eServer.SetAttribute("value", MainForm.Instance.MyConfig.Server);
 
         }
@@ -73,7 +80,7 @@ namespace GameAssist.AutoLogin
             {
                 return;
             }
-            HtmlElementCollection logins = eOk.Document.GetElementsByTagName("a");
+            HtmlElementCollection logins = eOk.GetElementsByTagName("a");
             foreach (HtmlElement link in logins)
             {
                 if (link.InnerText == "进入游戏")

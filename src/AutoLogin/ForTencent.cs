@@ -67,7 +67,7 @@ namespace GameAssist.AutoLogin
                     return;
                 }
                 HtmlElementCollection links = domDoc.GetElementsByTagName("a");
-                if (logout.Style.ToLower().Contains("none"))
+                if (logout.Style != null && logout.Style.ToLower().Contains("none"))
                 {
                     //已经推出   判断登陆按键是否激活
                     HtmlElement divLogin = domDoc.GetElementById("loginDiv");
@@ -75,7 +75,7 @@ namespace GameAssist.AutoLogin
                     {
                         return;
                     }
-                    if (divLogin.Style.ToLower().Contains("none"))
+                    if (divLogin.Style != null && divLogin.Style.ToLower().Contains("none"))
                     {
                         foreach (HtmlElement link in links)
                         {
@@ -106,7 +106,7 @@ namespace GameAssist.AutoLogin
                 {
                     return;
                 }
-                if (divl.Style.ToLower().Contains("none"))
+                if (divl.Style != null && divl.Style.ToLower().Contains("none"))
                 {
                     return;
                 }
@@ -126,8 +126,8 @@ namespace GameAssist.AutoLogin
 
             HtmlDocument domDoc = MainForm.Instance.webBrowser.Document;
           
-            serverControl = string.Format(serverControl, MainForm.Instance.MyConfig.Server);
-            HtmlElement eServer = domDoc.GetElementById(serverControl);
+            string serverId = string.Format(serverControl, MainForm.Instance.MyConfig.Server);
+            HtmlElement eServer = domDoc.GetElementById(serverId);
             if (eServer == (HtmlElement)null)
             {
                 return;

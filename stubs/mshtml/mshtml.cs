@@ -46,14 +46,12 @@ namespace mshtml
     }
 
     /// <summary>
-    /// The document object that the engine hands in.
+    /// The document interface that the engine's document objects answer to.
     /// </summary>
-    public abstract class HTMLDocumentClass : IHTMLDocument2
+    public interface HTMLDocument : IHTMLDocument2
     {
-        public abstract FramesCollection frames { get; }
+        FramesCollection frames { get; }
 
-        public abstract IHTMLElement activeElement { get; }
-
-        public abstract IHTMLElement getElementById(string v);
+        IHTMLElement getElementById(string v);
     }
 }
