@@ -27,6 +27,7 @@ namespace GameAssist.Common
             Fendavo.Framework.Win32API.SelectObject(ddc, hOldBitmap);
             Fendavo.Framework.Win32API.DeleteObject(hBitmap);
             Fendavo.Framework.Win32API.DeleteDC(ddc);
+            Fendavo.Framework.Win32API.ReleaseDC(hWnd, sdc);
         }
 
         public static void CaptureWindow(IntPtr hWnd, string file)
@@ -42,7 +43,7 @@ namespace GameAssist.Common
             Fendavo.Framework.Win32API.SelectObject(ddc, hBitmap);
             Fendavo.Framework.Win32API.PrintWindow(hWnd, ddc, 0);
             Image image = Image.FromHbitmap(hBitmap);
-            Fendavo.Framework.Win32API.DeleteDC(sdc);
+            Fendavo.Framework.Win32API.ReleaseDC(hWnd, sdc);
             Fendavo.Framework.Win32API.DeleteDC(ddc);
             Fendavo.Framework.Win32API.DeleteObject(hBitmap);
             image.Save(file);

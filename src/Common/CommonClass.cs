@@ -60,6 +60,7 @@ namespace GameAssist.Common
                     {
                         iStream.Close();
                     }
+                    iIsolatedStorageFile.Close();
                 }
             return userSetting;
         }
@@ -96,6 +97,7 @@ namespace GameAssist.Common
                 {
                     iFileStream.Close();
                 }
+                iIsolatedStorageFile.Close();
             }
         }
     }

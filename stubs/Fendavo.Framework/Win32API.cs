@@ -136,6 +136,18 @@ namespace Fendavo.Framework
             }
         }
 
+        /// <summary>
+        /// Gives back a context that GetWindowDC made for this window.
+        /// </summary>
+        public static int ReleaseDC(IntPtr hWnd, IntPtr hDC)
+        {
+            lock (contexts)
+            {
+                DeviceContext context;
+                return contexts.TryGetValue(hDC, out context) && context.Window == hWnd && contexts.Remove(hDC) ? 1 : 0;
+            }
+        }
+
         private static IntPtr AddContext(DeviceContext context)
         {
             lock (contexts)
