@@ -14,5 +14,13 @@ namespace GameAssist.Helper
         {
             return new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddMilliseconds(milliseconds);
         }
+
+        /// <summary>
+        /// A DateTime back to milliseconds since 1970-01-01 UTC.
+        /// </summary>
+        public static double ToUnixTime(DateTime date)
+        {
+            return (date.ToUniversalTime() - FromUnixTime(0)).TotalMilliseconds;
+        }
     }
 }

@@ -5,7 +5,9 @@
 using System;
 using System.Collections.Generic;
 using GameAssist.Data.ParseData;
+using GameAssist.Data.ParseData.Classes;
 using GameAssist.Data.ParseData.datastruct;
+using GameAssist.Data.ParseData.serializers;
 using GameAssist.Data.ParseData.serializing;
 using Xunit;
 
@@ -57,14 +59,71 @@ namespace GameAssist.Tests
                 Manager.writeClassAndObject(b, (byte)7);
                 Manager.writeClassAndObject(b, null);
                 b.WriteShort((short)Id("java.util.Date"));
-                b.WriteLong(86400000L);
+                b.WriteLong(0x4194997000000000L);                     // 86400000.0
+                b.WriteShort((short)Id("double"));
+                b.WriteLong(0x4004000000000000L);                     // 2.5
+                b.WriteShort((short)Id("float"));
+                b.WriteInt(0x3FC00000);                               // 1.5f
             });
             Assert.Equal(300, Manager.readClassAndObject(bytes));
             Assert.Equal("文字", Manager.readClassAndObject(bytes));
             Assert.Equal((sbyte)7, Manager.readClassAndObject(bytes));
             Assert.Null(Manager.readClassAndObject(bytes));
             Assert.Equal(new DateTime(1970, 1, 2, 0, 0, 0, DateTimeKind.Utc), Manager.readClassAndObject(bytes));
+            Assert.Equal(2.5, Manager.readClassAndObject(bytes));
+            Assert.Equal(1.5f, Manager.readClassAndObject(bytes));
             Assert.Equal(0, bytes.bytesAvailable);
+        }
+
+        /// <summary>
+        /// Each kind of value the readers return is written back under its class and reads the
+        /// same, a list holding a null and a map of lists among them.
+        /// </summary>
+        [Fact]
+        public void ValuesAsRead_WriteBackUnderTheirClass()
+        {
+            var values = new List<object>
+            {
+                2.5, 1.5f, (sbyte)-3, new MyLong(7, 1), new DateTime(2026, 12, 16, 2, 0, 0, DateTimeKind.Utc),
+                new List<object> { 1, null, "b" },
+                new Dictionary<object, object> { { "a", new List<object> { 4, 5 } }, { 6, null } },
+            };
+            GameByteArray bytes = Written(b => Manager.writeClassAndObject(b, values));
+            var read = (List<object>)Manager.readClassAndObject(bytes);
+            Assert.Equal(0, bytes.bytesAvailable);
+            Assert.Equal(values.GetRange(0, 3), read.GetRange(0, 3));
+            Assert.Equal(0x100000007L, ((MyLong)read[3]).toNum());
+            Assert.Equal(values[4], read[4]);
+            Assert.Equal(values[5], read[5]);
+            Assert.Equal(values[6], read[6]);
+        }
+
+        [Fact]
+        public void ArrayOfTwoDimensions_ReadsEachInnerArrayInPlace()
+        {
+            GameByteArray bytes = Written(b =>
+            {
+                b.WriteByte(2);                                       // dimensions
+                foreach (int value in new[] { 2, 1, 1, 5, 1, 6, 9 })
+                {
+                    ByteArrayUtil.writeInt(b, value);                 // lengths, each row's count and item, next field
+                }
+            });
+            object read = Manager.getSerializer("Array").readObject(bytes, "Array", new FieldProperty("grid", "Array", "int"));
+            Assert.Equal(new List<object> { new List<object> { 5 }, new List<object> { 6 } }, read);
+            Assert.Equal(9, ByteArrayUtil.readInt(bytes));
+        }
+
+        [Fact]
+        public void ClassWithoutProperties_HasNoFieldsOfTheClassBefore()
+        {
+            var manager = new SerializerManager();
+            manager.init(new Dictionary<int, ClassDefine>
+            {
+                { 1, new ClassDefine { id = 9001, name = "WithFields", properties = new[] { new ClassProperties { key = "a", name = "int" } } } },
+                { 2, new ClassDefine { id = 9002, name = "WithoutFields" } },
+            });
+            Assert.Null(manager.getSerializerRegistrationById(9002).getProperties());
         }
 
         [Fact]
@@ -77,7 +136,8 @@ namespace GameAssist.Tests
             });
             Assert.Null(Manager.readClassAndObject(bytes));
             Assert.Equal(2, bytes.Position);
-            Assert.Throws<Exception>(() => Manager.writeClassAndObject(new GameByteArray(4), DateTime.Now));
+            Assert.Throws<Exception>(() => Manager.writeClassAndObject(new GameByteArray(4), Guid.Empty));
+            Assert.Throws<Exception>(() => Manager.writeObjectById(new GameByteArray(4), 1, 0x7FF0));
         }
 
         /// <summary>

@@ -229,7 +229,7 @@ namespace GameAssist.Data.ParseData
             string hexString = Bytes2Hex(readBuff);
             Int64 value = Convert.ToInt64(hexString, 16);
             Position += len;
-            return value;
+            return BitConverter.Int64BitsToDouble(value);
         }
 
          public float ReadFloat()
@@ -240,7 +240,7 @@ namespace GameAssist.Data.ParseData
             string hexString = Bytes2Hex(readBuff);
             var value = Convert.ToInt32(hexString, 16);
             Position += len;
-            return value;
+            return BitConverter.ToSingle(BitConverter.GetBytes(value), 0);
         }
         /// <summary>
         /// Decodes exactly length bytes as UTF-8; TakeBytes throws if fewer are left.

@@ -17,8 +17,9 @@ namespace GameAssist.Data.ParseData.serializers
     {
         /// <summary>
         /// The top level takes its count from lengths[0] because the header already holds it;
-        /// deeper levels would read their own count. With one dimension, needDeep is false and n
-        /// elements are read. Example: header byte 1 and length 3 give three elements.
+        /// deeper levels read their own count, and each becomes a list inside its parent. With one
+        /// dimension, needDeep is false and n elements are read. Example: header byte 1 and length
+        /// 3 give three elements.
         /// </summary>
         internal void readArray(Serializer serializer, string serializerClazz, GameByteArray input, ref List<object> obj, int deep, List<int> lengths)
         {
@@ -46,6 +47,12 @@ namespace GameAssist.Data.ParseData.serializers
                     {
                         obj.Add(serializer.readObject(input, serializerClazz, null));
                     }
+                }
+                else
+                {
+                    List<object> inner = new List<object>();
+                    this.readArray(serializer, serializerClazz, input, ref inner, deep + 1, lengths);
+                    obj.Add(inner);
                 }
                 i = (i + 1);
             }

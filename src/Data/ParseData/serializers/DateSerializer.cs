@@ -1,7 +1,8 @@
 /*
- * Reads a date as the ReadDouble value truncated to long and passed to DateUtils.FromUnixTime; the
- * inherited writeObject does nothing.
+ * Reads a date as the ReadDouble value truncated to long and passed to DateUtils.FromUnixTime, and
+ * writes one as its milliseconds since 1970 in the same double.
  */
+using System;
 using GameAssist.Data.ParseData.serializing;
 using GameAssist.Helper;
 
@@ -14,6 +15,11 @@ namespace GameAssist.Data.ParseData.serializers
             double loc4 = arg1.ReadDouble();
             System.DateTime loc2 = GameAssist.Helper.DateUtils.FromUnixTime((long)loc4);
             return loc2;
+        }
+
+        public override void writeObject(GameByteArray arg1, object arg2, int arg3)
+        {
+            arg1.WriteLong(BitConverter.DoubleToInt64Bits(DateUtils.ToUnixTime((DateTime)arg2)));
         }
     }
 }

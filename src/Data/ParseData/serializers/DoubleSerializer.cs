@@ -1,7 +1,8 @@
 /*
- * Reads a value with GameByteArray.ReadDouble and returns it boxed; the inherited writeObject does
- * nothing.
+ * Reads a value with GameByteArray.ReadDouble and returns it boxed, and writes one as the same
+ * eight bytes.
  */
+using System;
 using GameAssist.Data.ParseData.serializing;
 
 namespace GameAssist.Data.ParseData.serializers
@@ -12,6 +13,11 @@ namespace GameAssist.Data.ParseData.serializers
         {
             double loc3 = arg1.ReadDouble();
             return loc3;
+        }
+
+        public override void writeObject(GameByteArray arg1, object arg2, int arg3)
+        {
+            arg1.WriteLong(BitConverter.DoubleToInt64Bits((double)arg2));
         }
     }
 }

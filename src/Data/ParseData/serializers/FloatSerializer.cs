@@ -1,6 +1,7 @@
 /*
- * Reads one float from the stream for float fields. writeObject is not overridden here.
+ * Reads and writes one float as its four IEEE bytes, for float fields.
  */
+using System;
 using GameAssist.Data.ParseData.serializing;
 
 namespace GameAssist.Data.ParseData.serializers
@@ -13,6 +14,11 @@ namespace GameAssist.Data.ParseData.serializers
         {
             float value = bytes.ReadFloat();
             return value;
+        }
+
+        public override void writeObject(GameByteArray bytes, object value, int classId)
+        {
+            bytes.WriteInt(BitConverter.ToInt32(BitConverter.GetBytes((float)value), 0));
         }
     }
 }

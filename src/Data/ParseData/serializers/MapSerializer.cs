@@ -1,9 +1,10 @@
 /*
  * Decodes a map into a Dictionary<object, object>. After an int count, a flags byte says whether
  * all keys share one class (bit 1) and whether all values do (bit 2). A typed side sends one class
- * id up front and then bare entries. An untyped side puts a class id before every entry. Maps are
- * only read here; there is no write override.
+ * id up front and then bare entries. An untyped side puts a class id before every entry, which is
+ * the form the writer sends.
  */
+using System.Collections;
 using System.Collections.Generic;
 using GameAssist.Data.ParseData.serializing;
 
@@ -75,6 +76,22 @@ namespace GameAssist.Data.ParseData.serializers
             return result;
         }
         
+        public override void writeObject(GameByteArray bytes, object value, int classId)
+        {
+            IDictionary map = (IDictionary)value;
+            ByteArrayUtil.writeInt(bytes, map.Count);
+            if(map.Count == 0)
+            {
+                return;
+            }
+            bytes.WriteByte(0);
+            foreach(DictionaryEntry entry in map)
+            {
+                SerializerManager.instance.writeClassAndObject(bytes, entry.Key);
+                SerializerManager.instance.writeClassAndObject(bytes, entry.Value);
+            }
+        }
+
         public override bool isFinal()
         {
             return false;

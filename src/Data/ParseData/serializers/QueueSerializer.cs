@@ -4,7 +4,9 @@
  * bare. Otherwise every item carries its own class id. The writer uses the shared form only when
  * every item maps to the same server class name.
  */
+using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using GameAssist.Data.ParseData.serializing;
 
 namespace GameAssist.Data.ParseData.serializers
@@ -60,8 +62,8 @@ namespace GameAssist.Data.ParseData.serializers
         {
             int index;
             SerializerRegistration registration;
-            // Only an object[] is accepted; the as cast turns any other collection into null.
-            object[] items = value as object[];
+            // Any collection is taken, an array or the List<object> that readObject returns alike.
+            object[] items = ((IEnumerable)value).Cast<object>().ToArray();
             int count = items.Length;
             ByteArrayUtil.writeInt(bytes, count);
             if(count == 0)
@@ -71,11 +73,11 @@ namespace GameAssist.Data.ParseData.serializers
             // Example: items {1, 2} both map from Int32 to the same server name, so the writer
             // sends flag 1, one class id and two bare ints. Items {1, "a"} differ at index 1, so
             // serverClass becomes null and the per-item form is used.
-            string serverClass = SerializerManager.instance.getServerClass(items[0]);
+            string serverClass = items[0] == null ? null : SerializerManager.instance.getServerClass(items[0]);
             index = 1;
             while(index < count)
             {
-                if(serverClass != SerializerManager.instance.getServerClass(items[index]))
+                if(items[index] == null || serverClass != SerializerManager.instance.getServerClass(items[index]))
                 {
                     serverClass = null;
                     break;

@@ -107,6 +107,14 @@ namespace GameAssist.Data.ParseData.serializing
             this.m_clientClassToServerClass["Byte"] = "byte";
             this.m_clientClassToServerClass["com.wenbei.nuclear.datastruct::Byte"] = "byte";
             this.m_clientClassToServerClass["com.wenbei.nuclear.datastruct::Long"] = "long";
+            // The names of what the readers return, so each value read can be written back.
+            this.m_clientClassToServerClass["Double"] = "java.lang.Double";
+            this.m_clientClassToServerClass["Single"] = "java.lang.Float";
+            this.m_clientClassToServerClass["DateTime"] = "java.util.Date";
+            this.m_clientClassToServerClass["Dictionary`2"] = "java.util.HashMap";
+            this.m_clientClassToServerClass["List`1"] = "java.util.Vector";
+            this.m_clientClassToServerClass["SByte"] = "byte";
+            this.m_clientClassToServerClass["MyLong"] = "long";
             // Enum values are carried as strings.
             this.m_serverBaseClassToSerializer["java.lang.Enum"] = new StringSerializer();
             this.m_serverBaseClassToSerializer["java.util.Date"] = new DateSerializer();
@@ -189,9 +197,9 @@ namespace GameAssist.Data.ParseData.serializing
                         continue;
                     serializer = this.fieldSerializer;
                 }
+                fieldProperties = new List<FieldProperty>();
                 if(classProperties != null)
                 {
-                    fieldProperties = new List<FieldProperty>();
                     foreach(ClassProperties t in classProperties)
                     {
                         // Fields keep the order of the definition's property array, and that order
@@ -341,9 +349,9 @@ namespace GameAssist.Data.ParseData.serializing
 
         /// <summary>
         /// value must not be null. Example: a boxed int has Type.Name Int32 and maps to the table's
-        /// integer class name. A Dictionary&lt;string, object&gt; has Type.Name Dictionary`2, which
-        /// is not a key here, so that name is returned and writeClass then needs a registration
-        /// under it.
+        /// integer class name, and a Dictionary&lt;string, object&gt; has Type.Name Dictionary`2,
+        /// which maps to the map class. A type not in the table keeps its own name, and writeClass
+        /// then needs a registration under it.
         /// </summary>
         public string getServerClass(object value)
         {
@@ -391,11 +399,11 @@ namespace GameAssist.Data.ParseData.serializing
             }
             SerializerRegistration registration = null;
             registration = this.getSerializerRegistrationById(id);
-            // An unknown id writes nothing at all, not even a null marker, so the reader sees the
-            // next value in its place.
+            // An unknown id throws as an unknown class name does, since the reader would otherwise
+            // see the next value in its place.
             if(registration == null)
             {
-                return;
+                throw new Exception("Class not registered:" + id);
             }
             // The id written is looked up again by class name, so if two ids share one name, the
             // id of the most recent registration for that name goes out.
