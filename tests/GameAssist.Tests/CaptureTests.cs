@@ -1,5 +1,5 @@
 /*
- * Pictures of a shown window, whole and a region (J16).
+ * Pictures of a shown window, whole and a region.
  */
 using System.Drawing;
 using System.IO;

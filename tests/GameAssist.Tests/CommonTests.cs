@@ -1,5 +1,5 @@
 /*
- * Copying fields between objects (J13) and the saved user setting (J14).
+ * Copying fields between objects and the saved user setting.
  */
 using GameAssist.Common;
 using Xunit;

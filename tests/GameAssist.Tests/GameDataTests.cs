@@ -1,5 +1,5 @@
 /*
- * Move paths (J8), screen points (J10), click commands (J11) and the resource tables (J12).
+ * Move paths, screen points, click commands and the resource tables.
  */
 using System;
 using System.Drawing;

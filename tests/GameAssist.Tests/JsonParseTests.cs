@@ -1,5 +1,5 @@
 /*
- * JSON tables and objects (J7).
+ * JSON tables and objects.
  */
 using System.Collections.Generic;
 using GameAssist.Data.ParseData.Classes;

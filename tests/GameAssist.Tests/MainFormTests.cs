@@ -1,5 +1,5 @@
 /*
- * The main window (J1), its login button, and the times read against its clock (J9).
+ * The main window, its login button, and the times read against its clock.
  */
 using System;
 using System.Linq;

@@ -1,5 +1,5 @@
 /*
- * Task runs and the record of a finished once-a-day task on the task server (J15). The test
+ * Task runs and the record of a finished once-a-day task on the task server. The test
  * listens at the address of the TaskServiceUrl setting in the server's place.
  */
 using System;

@@ -1,6 +1,6 @@
 /*
- * The wire codec: tagged values and messages (J3, J4), varints and fixed-width longs (J5), and the
- * byte buffer they share (J6).
+ * The wire codec: tagged values and messages, varints and fixed-width longs, and the
+ * byte buffer they share.
  */
 using System;
 using System.Collections.Generic;
