@@ -58,16 +58,16 @@ namespace GameAssist.Data.ParseData.serializers
             }
         }
 
-        public override object readObject(GameByteArray arg1, string arg2, serializers.FieldProperty arg3)
+        public override object readObject(GameByteArray bytes, string className, FieldProperty property)
         {
             int arrIndex = 0;
-            if (arg3 == null)
+            if (property == null)
             {
-                // arg3 is required because its arrayType names the element class.
-                throw new System.ArgumentException("arg3 could not be null!");
+                // property is required because its arrayType names the element class.
+                throw new System.ArgumentException("property could not be null!");
             }
             // The dimension count is a single sbyte; 0 stands for a null array.
-            sbyte arrLength = arg1.ReadByte();
+            sbyte arrLength = bytes.ReadByte();
             if (arrLength == 0)
             {
                 return null;
@@ -76,17 +76,17 @@ namespace GameAssist.Data.ParseData.serializers
             arrIndex = 0;
             while (arrIndex < arrLength)
             {
-                lengths.Add(ByteArrayUtil.readInt(arg1));
+                lengths.Add(ByteArrayUtil.readInt(bytes));
                 arrIndex = (arrIndex + 1);
             }
             Serializer serializer = null;
-            string serializerClazz = arg3.arrayType;
+            string serializerClazz = property.arrayType;
             if (SerializerManager.instance.isServerBaseClass(serializerClazz))
             {
                 serializer = SerializerManager.instance.getSerializer(serializerClazz);
             }
             List<object> result = new List<object>();
-            this.readArray(serializer, serializerClazz, arg1, ref result, 0, lengths);
+            this.readArray(serializer, serializerClazz, bytes, ref result, 0, lengths);
             return result;
         }
 
@@ -94,26 +94,26 @@ namespace GameAssist.Data.ParseData.serializers
         /// Only object[] is accepted. Reference-type arrays such as string[] pass the check, but
         /// value-type arrays such as int[] are not object[] and throw.
         /// </summary>
-        public override void writeObject(GameByteArray arg1, object arg2, int arg3)
+        public override void writeObject(GameByteArray bytes, object value, int classId)
         {
             int index = 0;
             string arrType = string.Empty;
-            if (arg2 == null)
+            if (value == null)
             {
-                arg1.WriteByte(0);
+                bytes.WriteByte(0);
                 return;
             }
-            if (!(arg2 is object[]))
+            if (!(value is object[]))
             {
                 throw new Exception("ArraySerializer writeObject: must is Array");
             }
-            var arr = arg2 as object[];
+            var arr = value as object[];
             object[] dimensionArr = getDimensions(arr);
-            arg1.WriteByte(dimensionArr.Length);
+            bytes.WriteByte(dimensionArr.Length);
             index = 0;
             while (index < dimensionArr.Length)
             {
-                ByteArrayUtil.writeInt(arg1, (int)dimensionArr[index]);
+                ByteArrayUtil.writeInt(bytes, (int)dimensionArr[index]);
                 index = (index + 1);
             }
 
@@ -128,7 +128,7 @@ namespace GameAssist.Data.ParseData.serializers
             {
                 serializer = SerializerManager.instance.getSerializerRegistrationByClass(arrType);
             }
-            this.writeArray(serializer, arg1, arr, 0, dimensionArr.Length);
+            this.writeArray(serializer, bytes, arr, 0, dimensionArr.Length);
         }
 
         /// <summary>
@@ -168,11 +168,11 @@ namespace GameAssist.Data.ParseData.serializers
             }
         }
 
-        internal object[] getDimensions(object[] arg1)
+        internal object[] getDimensions(object[] arr)
         {
             // Always reports one dimension, so writeArray is always called with length 1 and never
             // recurses.
-            return new object[] { arg1.Length };
+            return new object[] { arr.Length };
         }
     }
 }

@@ -8,17 +8,17 @@ namespace GameAssist.Data.ParseData.serializers
 {
     public class BooleanSerializer : Serializer
     {
-        public override object readObject(GameByteArray arg1, string arg2, serializers.FieldProperty arg3)
+        public override object readObject(GameByteArray bytes, string className, FieldProperty property)
         {
-            sbyte readByte = arg1.ReadByte();
+            sbyte readByte = bytes.ReadByte();
             var result = System.Convert.ToBoolean(readByte);
             return result;
         }
 
-        public override void writeObject(GameByteArray arg1, object arg2, int arg3)
+        public override void writeObject(GameByteArray bytes, object value, int classId)
         {
             // 将bool 映射成一个字节来存储
-            arg1.WriteByte(System.Convert.ToBoolean(arg2) ? 1 : 0);
+            bytes.WriteByte(System.Convert.ToBoolean(value) ? 1 : 0);
         }
     }
 }

@@ -9,15 +9,15 @@ namespace GameAssist.Data.ParseData.serializers
 {
     public class ByteSerializer : Serializer
     {
-        public override object readObject(GameByteArray arg1, string arg2, serializers.FieldProperty arg3)
+        public override object readObject(GameByteArray bytes, string className, FieldProperty property)
         {
-            sbyte loc3 = arg1.ReadByte();
-            return loc3;
+            sbyte value = bytes.ReadByte();
+            return value;
         }
 
-        public override void writeObject(GameByteArray arg1, object arg2, int arg3)
+        public override void writeObject(GameByteArray bytes, object value, int classId)
         {
-            arg1.WriteByte(ParseCommon.IntParse(arg2));
+            bytes.WriteByte(ParseCommon.IntParse(value));
         }
     }
 }

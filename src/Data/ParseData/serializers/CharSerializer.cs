@@ -8,9 +8,9 @@ namespace GameAssist.Data.ParseData.serializers
 {
     public class CharSerializer : Serializer
     {
-        public override object readObject(GameByteArray arg1, string arg2, serializers.FieldProperty arg3)
+        public override object readObject(GameByteArray bytes, string className, FieldProperty property)
         {
-            string result = arg1.ReadUTFBytes(2);
+            string result = bytes.ReadUTFBytes(2);
             return result;
         }
     }

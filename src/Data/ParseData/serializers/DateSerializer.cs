@@ -10,16 +10,16 @@ namespace GameAssist.Data.ParseData.serializers
 {
     public class DateSerializer : Serializer
     {
-        public override object readObject(GameByteArray arg1, string arg2, serializers.FieldProperty arg3)
+        public override object readObject(GameByteArray bytes, string className, FieldProperty property)
         {
-            double loc4 = arg1.ReadDouble();
-            System.DateTime loc2 = GameAssist.Helper.DateUtils.FromUnixTime((long)loc4);
-            return loc2;
+            double milliseconds = bytes.ReadDouble();
+            DateTime value = DateUtils.FromUnixTime((long)milliseconds);
+            return value;
         }
 
-        public override void writeObject(GameByteArray arg1, object arg2, int arg3)
+        public override void writeObject(GameByteArray bytes, object value, int classId)
         {
-            arg1.WriteLong(BitConverter.DoubleToInt64Bits(DateUtils.ToUnixTime((DateTime)arg2)));
+            bytes.WriteLong(BitConverter.DoubleToInt64Bits(DateUtils.ToUnixTime((DateTime)value)));
         }
     }
 }

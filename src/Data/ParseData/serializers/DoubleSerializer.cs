@@ -9,15 +9,15 @@ namespace GameAssist.Data.ParseData.serializers
 {
     public class DoubleSerializer : Serializer
     {
-        public override object readObject(GameByteArray arg1, string arg2, serializers.FieldProperty arg3)
+        public override object readObject(GameByteArray bytes, string className, FieldProperty property)
         {
-            double loc3 = arg1.ReadDouble();
-            return loc3;
+            double value = bytes.ReadDouble();
+            return value;
         }
 
-        public override void writeObject(GameByteArray arg1, object arg2, int arg3)
+        public override void writeObject(GameByteArray bytes, object value, int classId)
         {
-            arg1.WriteLong(BitConverter.DoubleToInt64Bits((double)arg2));
+            bytes.WriteLong(BitConverter.DoubleToInt64Bits((double)value));
         }
     }
 }

@@ -12,11 +12,11 @@ namespace GameAssist.Data.ParseData.serializers
 
         public string arrayType { get; set; }
 
-        public FieldProperty(string arg1, string arg2, string arg3)
+        public FieldProperty(string propName, string propClass, string arrayType)
         {
-            propName = arg1;
-            propClass = arg2;
-            arrayType = arg3;
+            this.propName = propName;
+            this.propClass = propClass;
+            this.arrayType = arrayType;
         }
     }
 }

@@ -10,16 +10,16 @@ namespace GameAssist.Data.ParseData.serializing
 {
     public class Serializer
     {
-        public virtual void initialize(int arg1, string arg2)
+        public virtual void initialize(int id, string cls)
         {
         }
 
-        public virtual object readObject(GameByteArray arg1, string arg2, serializers.FieldProperty arg3)
+        public virtual object readObject(GameByteArray bytes, string className, serializers.FieldProperty property)
         {
             return null;
         }
 
-        public virtual void writeObject(GameByteArray arg1, object arg2, int arg3)
+        public virtual void writeObject(GameByteArray bytes, object value, int classId)
         {
         }
 
