@@ -29,7 +29,7 @@ namespace GameAssist.Data.ParseData
             }
             else
             {
-                datastruct.DataParser.writeLong(buffer, value);
+                DataParser.writeLong(buffer, value);
             }
         }
 
@@ -39,25 +39,25 @@ namespace GameAssist.Data.ParseData
             // zero, that byte is written without the continuation bit and the loop ends.
             while (true)
             {
-                uint _loc_3 = value.byteValue();
+                uint lowByte = value.byteValue();
                 if ((value.and(MyLong.MARK)).equal(MyLong.ZERO))
                 {
-                    ByteArrayUtil.writeRawByte(buffer, _loc_3);
+                    ByteArrayUtil.writeRawByte(buffer, lowByte);
                     return;
                 }
                 // Keeps the low seven bits and sets bit 7 to tell the reader another byte follows,
                 // then moves on to the next seven bits with shiftRightNo.
-                ByteArrayUtil.writeRawByte(buffer, _loc_3 & 127 | 128);
+                ByteArrayUtil.writeRawByte(buffer, lowByte & 127 | 128);
                 value = value.shiftRightNo(7);
             }
         }
 
-        public static MyLong encodeZigZag64(MyLong param1)
+        public static MyLong encodeZigZag64(MyLong value)
         {
             // Built the same way as encodeZigZag32, using MyLong shift and xor on a 64-bit value.
-            MyLong _loc_2 = param1.shiftLeft(1);
-            MyLong _loc_3 = param1.shiftRight(63);
-            return _loc_2.xor(_loc_3);
+            MyLong shifted = value.shiftLeft(1);
+            MyLong sign = value.shiftRight(63);
+            return shifted.xor(sign);
         }
 
         public static void writeInt(GameByteArray buffer, int value)
@@ -79,16 +79,16 @@ namespace GameAssist.Data.ParseData
         /// </summary>
         public static void writeRawVarint32(GameByteArray buffer, int value)
         {
-            uint _loc_3 = (uint)value;
+            uint bits = (uint)value;
             while (true)
             {
-                if ((_loc_3 & -128) == 0)
+                if ((bits & -128) == 0)
                 {
-                    ByteArrayUtil.writeRawByte(buffer, _loc_3);
+                    ByteArrayUtil.writeRawByte(buffer, bits);
                     return;
                 }
-                ByteArrayUtil.writeRawByte(buffer, _loc_3 & 127 | 128);
-                _loc_3 = _loc_3 >> 7;
+                ByteArrayUtil.writeRawByte(buffer, bits & 127 | 128);
+                bits = bits >> 7;
             }
         }
 
@@ -102,11 +102,11 @@ namespace GameAssist.Data.ParseData
             return;
         }
 
-        public static int encodeZigZag32(int param1)
+        public static int encodeZigZag32(int value)
         {
             // Maps 0, -1, 1, -2 to 0, 1, 2, 3. For -1: -1 << 1 = -2, -1 >> 31 = -1 (arithmetic
             // shift), and -2 ^ -1 = 1.
-            return param1 << 1 ^ param1 >> 31;
+            return value << 1 ^ value >> 31;
         }
 
         public static int readInt(GameByteArray buffer)
@@ -118,14 +118,14 @@ namespace GameAssist.Data.ParseData
             return buffer.ReadInt();
         }
 
-        public static int decodeZigZag32(int param1)
+        public static int decodeZigZag32(int value)
         {
             // Example: 3 >> 1 = 1 and -(3 & 1) = -1, so the result is 1 ^ -1 = -2; for 2 the mask
             // is 0 and the result is 1.
-            uint _loc_2 = (uint)param1;
-            uint _loc_3 = _loc_2 >> 1;
-            int _loc_4 = -(param1 & 1);
-            return (int)(_loc_3 ^ _loc_4);
+            uint bits = (uint)value;
+            uint shifted = bits >> 1;
+            int mask = -(value & 1);
+            return (int)(shifted ^ mask);
         }
 
         /// <summary>
@@ -133,63 +133,63 @@ namespace GameAssist.Data.ParseData
         /// 0 test therefore marks the final byte. Every earlier byte adds its low seven bits at
         /// offsets 0, 7, 14 and 21. Example: 0xAC then 0x02 gives 0x2C | 2 &lt;&lt; 7 = 300.
         /// </summary>
-        private static int readRawVarint32(GameByteArray arg1)
+        private static int readRawVarint32(GameByteArray buffer)
         {
-            int _loc_2 = 0;
-            int _loc_3 = 0;
-            int _loc_4 = 0;
-            _loc_2 = arg1.ReadByte();
-            if (_loc_2 >= 0)
+            int current = 0;
+            int result = 0;
+            int skipped = 0;
+            current = buffer.ReadByte();
+            if (current >= 0)
             {
-                return _loc_2;
+                return current;
             }
-            _loc_3 = _loc_2 & 127;
-            if ((_loc_2 = arg1.ReadByte()) >= 0)
+            result = current & 127;
+            if ((current = buffer.ReadByte()) >= 0)
             {
-                _loc_3 = _loc_3 | _loc_2 << 7;
-                return _loc_3;
+                result = result | current << 7;
+                return result;
             }
-            _loc_3 = _loc_3 | (_loc_2 & 127) << 7;
-            if ((_loc_2 = arg1.ReadByte()) >= 0)
+            result = result | (current & 127) << 7;
+            if ((current = buffer.ReadByte()) >= 0)
             {
-                _loc_3 = _loc_3 | _loc_2 << 14;
-                return _loc_3;
+                result = result | current << 14;
+                return result;
             }
-            _loc_3 = _loc_3 | (_loc_2 & 127) << 14;
-            if ((_loc_2 = arg1.ReadByte()) >= 0)
+            result = result | (current & 127) << 14;
+            if ((current = buffer.ReadByte()) >= 0)
             {
-                _loc_3 = _loc_3 | _loc_2 << 21;
-                return _loc_3;
+                result = result | current << 21;
+                return result;
             }
-            _loc_3 = _loc_3 | (_loc_2 & 127) << 21;
+            result = result | (current & 127) << 21;
             // The fifth byte is shifted by 28, so only its low four bits fit in the int.
-            _loc_3 = _loc_3 | (_loc_2 = arg1.ReadByte()) << 28;
+            result = result | (current = buffer.ReadByte()) << 28;
             // If the fifth byte still has its high bit set, up to five more bytes are read and
             // dropped, so the position ends after the varint; they do not change the result.
-            if (_loc_2 < 0)
+            if (current < 0)
             {
-                _loc_4 = 0;
-                while (_loc_4 < 5)
+                skipped = 0;
+                while (skipped < 5)
                 {
-                    if ((_loc_2 = arg1.ReadByte()) >= 0)
+                    if ((current = buffer.ReadByte()) >= 0)
                     {
-                        return _loc_3;
+                        return result;
                     }
-                    _loc_4 = _loc_4 + 1;
+                    skipped = skipped + 1;
                 }
             }
-            return _loc_3;
+            return result;
         }
 
         /// <summary>
         /// The low bit of low selects MyLong.SIGN or MyLong.ZERO as the xor mask, reversing
         /// encodeZigZag64.
         /// </summary>
-        public static MyLong decodeZigZag64(MyLong param1)
+        public static MyLong decodeZigZag64(MyLong value)
         {
-            MyLong _loc_2 = param1.shiftRightNo(1);
-            MyLong _loc_3 = (param1.low & 1) != 0 ? (MyLong.SIGN) : (MyLong.ZERO);
-            return _loc_2.xor(_loc_3);
+            MyLong shifted = value.shiftRightNo(1);
+            MyLong mask = (value.low & 1) != 0 ? (MyLong.SIGN) : (MyLong.ZERO);
+            return shifted.xor(mask);
         }
 
         public static MyLong readLong(GameByteArray buffer)
@@ -198,7 +198,7 @@ namespace GameAssist.Data.ParseData
             {
                 return decodeZigZag64(readRawVarint64(buffer));
             }
-            return datastruct.DataParser.readLong(buffer);
+            return DataParser.readLong(buffer);
         }
 
         /// <summary>
@@ -209,24 +209,24 @@ namespace GameAssist.Data.ParseData
         /// </summary>
         public static MyLong readRawVarint64(GameByteArray buffer)
         {
-            int _loc_2 = 0;
-            MyLong _loc_4 =null ;
-            int _loc_3 = 0;
-            MyLong _loc_5 = new MyLong(0, 0);
-            while (_loc_3 < 64)
+            int current = 0;
+            MyLong part = null;
+            int shift = 0;
+            MyLong result = new MyLong(0, 0);
+            while (shift < 64)
             {
-                _loc_2 = buffer.ReadByte();
-                int _loc_6 = _loc_2 & 127;
-                _loc_4 = new MyLong((uint)_loc_6, 0);
-                _loc_4=_loc_4.shiftLeft((uint)_loc_3);
-                _loc_5 = _loc_5.or(_loc_4);
-                if ((_loc_2 & 128) == 0)
+                current = buffer.ReadByte();
+                int bits = current & 127;
+                part = new MyLong((uint)bits, 0);
+                part = part.shiftLeft((uint)shift);
+                result = result.or(part);
+                if ((current & 128) == 0)
                 {
-                    return _loc_5;
+                    return result;
                 }
-                _loc_3 = _loc_3 + 7;
+                shift = shift + 7;
             }
-            return _loc_5;
+            return result;
         }
     }
 }

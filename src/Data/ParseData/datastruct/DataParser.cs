@@ -7,64 +7,64 @@ namespace GameAssist.Data.ParseData.datastruct
 {
     public class DataParser
     {
-        public static MyLong readLong(GameByteArray arg1)
+        public static MyLong readLong(GameByteArray buffer)
         {
             int i = 0;
-            int m = 0;
-            int k;
-            MyLong l = new MyLong(0, 0);
+            int mask = 0;
+            int part;
+            MyLong result = new MyLong(0, 0);
             // With fewer than eight unread bytes it returns zero and consumes nothing.
-            if (arg1.bytesAvailable < 8)
+            if (buffer.bytesAvailable < 8)
             {
-                return l;
+                return result;
             }
-            int x = 0;
-            int mx = 0;
+            int high = 0;
+            int low = 0;
             for (i = 0; i < 4; i++)
             {
-                k = arg1.ReadByte();
-                // ReadByte sign-extends, so the mask m removes the extra one bits before the OR.
+                part = buffer.ReadByte();
+                // ReadByte sign-extends, so the mask removes the extra one bits before the OR.
                 // Example: 0xFF is read as -1, and for i = 3 the result is -1 & 255 = 255.
-                k <<= (3 - i) * 8;
-                m = 255 << ((3 - i) * 8);
-                k = (k & m);
-                x = x | k;
+                part <<= (3 - i) * 8;
+                mask = 255 << ((3 - i) * 8);
+                part = (part & mask);
+                high = high | part;
             }
             for (i = 0; i < 4; i++)
             {
-                k = arg1.ReadByte();
-                k <<= (3 - i) * 8;
-                m = 255 << ((3 - i) * 8);
-                k = (k & m);
-                mx = mx | k;
+                part = buffer.ReadByte();
+                part <<= (3 - i) * 8;
+                mask = 255 << ((3 - i) * 8);
+                part = (part & mask);
+                low = low | part;
             }
 
-            l.high = (uint)x;
-            l.low = (uint)mx;
-            return l;
+            result.high = (uint)high;
+            result.low = (uint)low;
+            return result;
         }
 
-        public static void writeLong(GameByteArray arg1, MyLong arg2)
+        public static void writeLong(GameByteArray buffer, MyLong value)
         {
-            int loc3 = 0;
-            uint loc4 = 0;
-            uint loc5 = 0;
-            for(loc3=0;loc3<4;loc3++)
+            int i = 0;
+            uint mask = 0;
+            uint part = 0;
+            for(i=0;i<4;i++)
             {
-                // The mask picks byte 3 - loc3 of high, so loc3 = 0 writes bits 24–31. 255 << 24
+                // The mask picks byte 3 - i of high, so i = 0 writes bits 24–31. 255 << 24
                 // is negative as an int, and the cast turns it into 0xFF000000.
-                loc4 = (uint)(255<<(3-loc3)*8);
-                loc5 = (arg2.high&loc4);
-				loc5=(loc5>>(3 - loc3) * 8);
-                arg1.WriteByte((int)loc5);
+                mask = (uint)(255<<(3-i)*8);
+                part = (value.high&mask);
+                part = (part >> (3 - i) * 8);
+                buffer.WriteByte((int)part);
             }
             
-            for (loc3 = 0; loc3 < 4; loc3++)
+            for (i = 0; i < 4; i++)
             {
-                loc4 = (uint)(255 << (3 - loc3) * 8);
-                loc5 = (arg2.low & loc4);
-                loc5 = (loc5 >> (3 - loc3) * 8);
-                arg1.WriteByte((int)loc5);
+                mask = (uint)(255 << (3 - i) * 8);
+                part = (value.low & mask);
+                part = (part >> (3 - i) * 8);
+                buffer.WriteByte((int)part);
             }
         }
     }
