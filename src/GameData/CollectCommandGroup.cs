@@ -6,7 +6,6 @@ using System.Collections.Generic;
 
 namespace GameAssist.GameData
 {
-    using System.Collections.Generic;
     using System.Drawing;
 
     public class CollectCommandGroup

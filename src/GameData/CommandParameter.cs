@@ -8,7 +8,6 @@ using System;
 
 namespace GameAssist.GameData
 {
-    using System;
     using System.Drawing;
     using System.Windows.Forms;
 

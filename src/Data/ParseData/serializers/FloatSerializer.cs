@@ -6,8 +6,6 @@ using GameAssist.Data.ParseData.serializing;
 
 namespace GameAssist.Data.ParseData.serializers
 {
-    using GameAssist.Data.ParseData.serializing;
-
     public class FloatSerializer : Serializer
     {
         public override object readObject(GameByteArray bytes, string className, FieldProperty property)

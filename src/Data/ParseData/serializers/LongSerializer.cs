@@ -7,7 +7,6 @@ using GameAssist.Data.ParseData.serializing;
 namespace GameAssist.Data.ParseData.serializers
 {
     using GameAssist.Data.ParseData.datastruct;
-    using GameAssist.Data.ParseData.serializing;
 
     public class LongSerializer : Serializer
     {

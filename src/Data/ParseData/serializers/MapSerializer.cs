@@ -10,8 +10,6 @@ using GameAssist.Data.ParseData.serializing;
 
 namespace GameAssist.Data.ParseData.serializers
 {
-    using GameAssist.Data.ParseData.serializing;
-
     public class MapSerializer : Serializer
     {
         //同步服务器返回的数据

@@ -5,8 +5,6 @@ using GameAssist.Data.ParseData.serializing;
 
 namespace GameAssist.Data.ParseData.serializers
 {
-    using GameAssist.Data.ParseData.serializing;
-
     public class ShortSerializer : Serializer
     {
         public override object readObject(GameByteArray bytes, string className, FieldProperty property)

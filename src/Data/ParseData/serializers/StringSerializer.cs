@@ -8,8 +8,6 @@ using GameAssist.Data.ParseData.serializing;
 
 namespace GameAssist.Data.ParseData.serializers
 {
-    using GameAssist.Data.ParseData.serializing;
-
     public class StringSerializer : Serializer
     {
         public override object readObject(GameByteArray bytes, string className, FieldProperty property)

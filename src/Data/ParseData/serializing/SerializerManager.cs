@@ -15,11 +15,7 @@ using GameAssist.Data.ParseData.serializers;
 
 namespace GameAssist.Data.ParseData.serializing
 {
-    using System;
-    using System.Collections.Generic;
-    using System.Text;
     using GameAssist.Data.ParseData.datastruct;
-    using GameAssist.Data.ParseData.serializers;
 
     public class SerializerManager
     {

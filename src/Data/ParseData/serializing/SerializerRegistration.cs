@@ -9,11 +9,6 @@ using GameAssist.Data.ParseData.serializers;
 
 namespace GameAssist.Data.ParseData.serializing
 {
-    using System;
-    using System.Collections.Generic;
-    using System.Linq;
-    using GameAssist.Data.ParseData.serializers;
-
     public class SerializerRegistration
     {
         private Serializer serializer { get; set; }
