@@ -26,7 +26,7 @@ namespace GameAssist.AutoLogin
         {
             HtmlDocument domDoc = MainForm.Instance.webBrowser.Document;
             HtmlElement eDialog = domDoc.GetElementById("log");
-            if (eDialog == (HtmlElement)null)
+            if (eDialog == null)
             {
                 return false;
             }
@@ -68,7 +68,7 @@ namespace GameAssist.AutoLogin
 
             HtmlDocument domDoc = MainForm.Instance.webBrowser.Document;
             HtmlElement eServer = domDoc.GetElementById(serverControl);
-            if (eServer == (HtmlElement)null)
+            if (eServer == null)
             {
                 return;
             }

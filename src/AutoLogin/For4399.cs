@@ -36,7 +36,7 @@ namespace GameAssist.AutoLogin
             HtmlDocument domDoc = MainForm.Instance.webBrowser.Document;
             HtmlElement eServer = domDoc.GetElementById("join_sid");
             HtmlElement eBtuStart = domDoc.GetElementById("join_game");
-            if (eServer != (HtmlElement)null && eBtuStart != (HtmlElement)null)
+            if (eServer != null && eBtuStart != null)
             {
                 eServer.SetAttribute("value", MainForm.Instance.MyConfig.Server);
                 eBtuStart.Focus();

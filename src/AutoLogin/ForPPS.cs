@@ -20,7 +20,7 @@ namespace GameAssist.AutoLogin
         {
             HtmlDocument domDoc = MainForm.Instance.webBrowser.Document;
             HtmlElement eDialog = domDoc.GetElementById("I_afterLogin");
-            if (eDialog == (HtmlElement)null)
+            if (eDialog == null)
             {
                 return;
             }
@@ -69,14 +69,14 @@ namespace GameAssist.AutoLogin
 
             HtmlDocument domDoc = MainForm.Instance.webBrowser.Document;
             HtmlElement eServer = domDoc.GetElementById(serverControl);
-            if (eServer == (HtmlElement)null)
+            if (eServer == null)
             {
                 return;
             }
 
             eServer.SetAttribute("value", MainForm.Instance.MyConfig.Server);
             HtmlElement eOk = domDoc.GetElementById("servers");
-            if (eOk == (HtmlElement)null)
+            if (eOk == null)
             {
                 return;
             }

@@ -27,7 +27,7 @@ namespace GameAssist.AutoLogin
         {
             HtmlDocument domDoc = MainForm.Instance.webBrowser.Document;
             HtmlElement eName = domDoc.GetElementById(userControl);
-            if (eName != (HtmlElement)null)
+            if (eName != null)
             {
 
 
@@ -39,7 +39,7 @@ namespace GameAssist.AutoLogin
                 if (qlogin.Style == null || qlogin.Style.Contains("block"))
                 {
                     HtmlElement upwdSwitch = domDoc.GetElementById("switcher_plogin");
-                    if (upwdSwitch == (HtmlElement)null)
+                    if (upwdSwitch == null)
                     {
                         return;
                     }
@@ -62,7 +62,7 @@ namespace GameAssist.AutoLogin
             {
                 //主界面判断登陆状态
                 HtmlElement logout = domDoc.GetElementById("logined");
-                if (logout == (HtmlElement)null)
+                if (logout == null)
                 {
                     return;
                 }
@@ -71,7 +71,7 @@ namespace GameAssist.AutoLogin
                 {
                     //已经推出   判断登陆按键是否激活
                     HtmlElement divLogin = domDoc.GetElementById("loginDiv");
-                    if (divLogin == (HtmlElement)null)
+                    if (divLogin == null)
                     {
                         return;
                     }
@@ -102,7 +102,7 @@ namespace GameAssist.AutoLogin
                 }
 
                 HtmlElement divl = domDoc.GetElementById("loginDiv");
-                if (divl == (HtmlElement)null)
+                if (divl == null)
                 {
                     return;
                 }
@@ -128,7 +128,7 @@ namespace GameAssist.AutoLogin
           
             string serverId = string.Format(serverControl, MainForm.Instance.MyConfig.Server);
             HtmlElement eServer = domDoc.GetElementById(serverId);
-            if (eServer == (HtmlElement)null)
+            if (eServer == null)
             {
                 return;
             }

@@ -25,8 +25,7 @@ namespace GameAssist.Data.ParseData.Classes
             // such as "12"; otherwise deserialization fails.
             var obj = json.Deserialize(new JsonTextReader(sr), typeof(Dictionary<int, ClassDefine>));
             // A JSON null literal gives null here.
-            var lst = obj as Dictionary<int, ClassDefine>;
-            return lst;
+            return obj as Dictionary<int, ClassDefine>;
         }
         public static Dictionary<string, QuestVO> GetListQuestVO(String jsonStr)
         {
@@ -37,8 +36,7 @@ namespace GameAssist.Data.ParseData.Classes
             json.NullValueHandling = NullValueHandling.Ignore;
             var sr = new StringReader(jsonStr);
             var obj = json.Deserialize(new JsonTextReader(sr), typeof(Dictionary<string, QuestVO>));
-            var lst = obj as Dictionary<string, QuestVO>;
-            return lst;
+            return obj as Dictionary<string, QuestVO>;
         }
 
         /// <summary>
@@ -50,17 +48,16 @@ namespace GameAssist.Data.ParseData.Classes
             json.MissingMemberHandling = MissingMemberHandling.Ignore;
             json.NullValueHandling = NullValueHandling.Ignore;
             var sr = new StringReader(jsonStr);
-            var obj = json.Deserialize(new JsonTextReader(sr), typeof(T));
-            return obj;
+            return json.Deserialize(new JsonTextReader(sr), typeof(T));
         }
 
         public static string ToJson(object item)
         {
             // The invariant culture keeps number formatting the same on every machine locale.
-            StringWriter textWriter = new StringWriter((IFormatProvider)CultureInfo.InvariantCulture);
+            StringWriter textWriter = new StringWriter(CultureInfo.InvariantCulture);
             JsonSerializer jsonSerializer = new JsonSerializer();
             jsonSerializer.ReferenceLoopHandling = ReferenceLoopHandling.Ignore;
-            using (JsonWriter jsonWriter = (JsonWriter)new JsonTextWriter((TextWriter)textWriter))
+            using (JsonWriter jsonWriter = new JsonTextWriter(textWriter))
             {
                 jsonWriter.Formatting = Formatting.Indented;
                 jsonSerializer.Serialize(jsonWriter, item);
@@ -80,7 +77,6 @@ namespace GameAssist.Data.ParseData.Classes
                 NullValueHandling = NullValueHandling.Ignore,
                 ReferenceLoopHandling = ReferenceLoopHandling.Serialize
             };
-            JsonConvert.DeserializeObject<T>(jsonString, serializerSettings);
             return JsonConvert.DeserializeObject<T>(jsonString, serializerSettings);
         }
     }
