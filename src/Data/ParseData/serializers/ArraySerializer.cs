@@ -54,7 +54,7 @@ namespace GameAssist.Data.ParseData.serializers
                     this.readArray(serializer, serializerClazz, input, ref inner, deep + 1, lengths);
                     obj.Add(inner);
                 }
-                i = (i + 1);
+                i++;
             }
         }
 
@@ -77,7 +77,7 @@ namespace GameAssist.Data.ParseData.serializers
             while (arrIndex < arrLength)
             {
                 lengths.Add(ByteArrayUtil.readInt(bytes));
-                arrIndex = (arrIndex + 1);
+                arrIndex++;
             }
             Serializer serializer = null;
             string serializerClazz = property.arrayType;
@@ -114,7 +114,7 @@ namespace GameAssist.Data.ParseData.serializers
             while (index < dimensionArr.Length)
             {
                 ByteArrayUtil.writeInt(bytes, (int)dimensionArr[index]);
-                index = (index + 1);
+                index++;
             }
 
             SerializerRegistration serializer = null;
@@ -164,7 +164,7 @@ namespace GameAssist.Data.ParseData.serializers
                 {
                     serializerRegistration.getSerializer().writeObject(output, obj, serializerRegistration.getId());
                 }
-                index = (index + 1);
+                index++;
             }
         }
 
