@@ -34,8 +34,8 @@ namespace GameAssist.AutoLogin
         public void EnterServer()
         {
             HtmlDocument domDoc = MainForm.Instance.webBrowser.Document;
-            HtmlElement eServer = domDoc.GetElementById("join_sid");
-            HtmlElement eBtuStart = domDoc.GetElementById("join_game");
+            HtmlElement eServer = domDoc.GetElementById(serverControl);
+            HtmlElement eBtuStart = domDoc.GetElementById(enterServerControl);
             if (eServer != null && eBtuStart != null)
             {
                 eServer.SetAttribute("value", MainForm.Instance.MyConfig.Server);

@@ -52,8 +52,8 @@ namespace GameAssist.AutoLogin
                     Thread.Sleep(2000);
                 }
 
-                HtmlElement eServer = ownerDoc.GetElementById("search_server_num");
-                HtmlElement eBtuStart = ownerDoc.GetElementById("server_search");
+                HtmlElement eServer = ownerDoc.GetElementById(serverControl);
+                HtmlElement eBtuStart = ownerDoc.GetElementById(enterServerControl);
                 if (eServer != null && eBtuStart != null)
                 {
                     LogManager.Instance.WriteTaskLog("辅助开始", string.Format("账号:【{0}】服务器:【{1}】", MainForm.Instance.MyConfig.Account, MainForm.Instance.MyConfig.Server));
@@ -69,8 +69,8 @@ namespace GameAssist.AutoLogin
             LogManager.Instance.WriteTaskLog("辅助开始", string.Format("账号:【{0}】服务器:【{1}】", MainForm.Instance.MyConfig.Account, MainForm.Instance.MyConfig.Server));
 
 
-            HtmlElement eServer2 = ownerDoc.GetElementById("search_server_num");
-            HtmlElement eBtuStart2 = ownerDoc.GetElementById("server_search");
+            HtmlElement eServer2 = ownerDoc.GetElementById(serverControl);
+            HtmlElement eBtuStart2 = ownerDoc.GetElementById(enterServerControl);
             if (eServer2 == null || eBtuStart2 == null)
             {
                 return false;

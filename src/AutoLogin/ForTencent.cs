@@ -53,7 +53,7 @@ namespace GameAssist.AutoLogin
                 HtmlElement eSubmit = domDoc.GetElementById(submitControl);
                 eName.SetAttribute("value", MainForm.Instance.MyConfig.Account);
                 ePwd.SetAttribute("value", Common.EncryptString.DESDecrypt(MainForm.Instance.MyConfig.Password));
-                HtmlElement ei = domDoc.GetElementById("login_button");
+                HtmlElement ei = domDoc.GetElementById(submitControl);
                 ei.Focus();
                 ei.InvokeMember("click", "0");
                 return;
