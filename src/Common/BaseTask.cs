@@ -168,22 +168,22 @@ namespace GameAssist.Common
         /// </summary>
         public virtual void StartTask()
         {
-            bool flag = true;
+            bool canStart = true;
             if (MyState == TaskState.Finished)
             {
                 if (FinishTime.AddMinutes(FinishOutTime) > DateTime.Now)
                 {
-                    flag = false;
+                    canStart = false;
                 }
             }
             if (MyState == TaskState.Pause)
             {
                 if (PauseTime.AddMilliseconds(PauseOutTime) > DateTime.Now)
                 {
-                    flag = false;
+                    canStart = false;
                 }
             }
-            if (flag)// 继续开始任务
+            if (canStart)// 继续开始任务
             {
                 if (MyState == TaskState.Running)
                 {

@@ -53,7 +53,7 @@ namespace GameAssist.Data.ParseData.VO.Player
                 // step count 3, so x moves by 3.
                 int direction = road & 7;
                 int stepCount = (road >> 3) & 31;
-                int[] averageAddtion = countDirectionAddtion(direction);
+                int[] stepOffset = countDirectionAddtion(direction);
 
 
                 MyPoint point = new MyPoint();
@@ -64,8 +64,8 @@ namespace GameAssist.Data.ParseData.VO.Player
                 }
                 // x and y accumulate across codes, so each point builds on the one before it
                 // rather than on the start.
-                x += averageAddtion[0] * stepCount;
-                y += averageAddtion[1] * stepCount;
+                x += stepOffset[0] * stepCount;
+                y += stepOffset[1] * stepCount;
                 point.X = x;
                 point.Y = y;
                 list.Add(point);
