@@ -24,7 +24,7 @@ namespace GameAssist.Data.ParseData.datastruct
             {
                 part = buffer.ReadByte();
                 // ReadByte sign-extends, so the mask removes the extra one bits before the OR.
-                // Example: 0xFF is read as -1, and for i = 3 the result is -1 & 255 = 255.
+                // Example: 0xFF is read as -1, and for i = 3 the masked part is -1 & 255 = 255.
                 part <<= (3 - i) * 8;
                 mask = 255 << ((3 - i) * 8);
                 part = (part & mask);
